@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class EndTrigger : MonoBehaviour
+{
+    public GameManager gameManager;
+    public Score score;
+
+    /// <summary>
+    /// Only an object tagged "Player" finishes the level.
+    /// </summary>
+    public void OnTriggerEnter(Collider collisionInfo)
+    {
+        if (collisionInfo.GetComponent<Collider>().tag == "Player") 
+        {
+            gameManager.CompleteLevel();
+            score.CompleteLevel();
+        }
+    }
+}
