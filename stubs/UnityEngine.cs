@@ -141,7 +141,7 @@ namespace UnityEngine.SceneManagement
                 (active, next) = (next, -1);
                 scenes[active].build();
             }
-            List<Component> all = Object.objects.SelectMany(o => o.components).ToList();
+            List<Component> all = Object.FindObjectsOfType<Component>().ToList();
             foreach (Component component in all.Where(c => !c.started))
             {
                 component.started = true;
