@@ -18,33 +18,28 @@ public class PlayerMovement : MonoBehaviour
     /// </summary>
     void Update()
     {
-        bool isforwardKeyPressed = Input.GetKey(KeyCode.W);
-        bool isAKeyPressed = Input.GetKey(KeyCode.A);
-        bool isDKeyPressed = Input.GetKey(KeyCode.D);
-        bool isSKeyPressed = Input.GetKey(KeyCode.S);
-
-        if (isforwardKeyPressed) {
+        if (Input.GetKey(KeyCode.W)) {
             forwardKeyInput = true;
         }
         else {
             forwardKeyInput = false;
         }
 
-        if (isAKeyPressed) {
+        if (Input.GetKey(KeyCode.A)) {
             leftKeyInput = true;
         }
         else {
             leftKeyInput = false;
         }
 
-        if (isDKeyPressed) {
+        if (Input.GetKey(KeyCode.D)) {
             rightKeyInput = true;
         }
         else {
             rightKeyInput = false;
         }
 
-        if (isSKeyPressed) {
+        if (Input.GetKey(KeyCode.S)) {
             backKeyInput = true;
         }
         else {
