@@ -52,8 +52,7 @@ public class Score : MonoBehaviour
 
     public float GetLevelScore()
     {
-        float LevelScore = levelScoreTotal;
-        return LevelScore;
+        return levelScoreTotal;
     }
 
 
