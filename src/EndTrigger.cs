@@ -8,9 +8,9 @@ public class EndTrigger : MonoBehaviour
     /// <summary>
     /// Only an object tagged "Player" finishes the level.
     /// </summary>
-    public void OnTriggerEnter(Collider collisionInfo)
+    public void OnTriggerEnter(Collider other)
     {
-        if (collisionInfo.GetComponent<Collider>().tag == "Player") 
+        if (other.tag == "Player") 
         {
             gameManager.CompleteLevel();
             score.CompleteLevel();
