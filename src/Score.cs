@@ -11,7 +11,7 @@ public class Score : MonoBehaviour
 
     public Transform player; //reference to the player
     public Text scoreText; //reference to text mesh
-    public float scorePenaltyTotal; //amount of penalties taken placed
+    public float scorePenaltyTotal; //amount of penalties taken
     float levelScoreTotal; //total level score
     public float gameScoreTotal;
 
@@ -31,7 +31,7 @@ public class Score : MonoBehaviour
     void Update ()
     {
         CalculateScore(); //calculate the score based on penalties
-        scoreText.text = "Score: " + Convert.ToString((int)levelScoreTotal); //show it ont he UI
+        scoreText.text = "Score: " + Convert.ToString((int)levelScoreTotal); //show it on the UI
     }
 
     public void SubtractFromScore(float scorePenalty)
